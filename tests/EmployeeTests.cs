@@ -1,4 +1,4 @@
-extern alias Part;
+extern alias EmployeeReader;
 extern alias ConsoleApp4;
 using System;
 using System.IO;
@@ -17,9 +17,9 @@ public class EmployeeTests
     }
 
     [Fact]
-    public void PartPrintsEachLineUntilInputEnds()
+    public void EmployeeReaderPrintsEachLineUntilInputEnds()
     {
-        var output = Run(Part::Employee.Main, "E1 Anna day 20261201\nE2   Bob nan 20261202\n");
+        var output = Run(EmployeeReader::Employee.Main, "E1 Anna day 20261201\nE2   Bob nan 20261202\n");
         var nl = Environment.NewLine;
         Assert.Equal($"E1 Anna day {new DateOnly(2026, 12, 1)}{nl}E2 Bob  {new DateOnly(2026, 12, 2)}{nl}", output);
     }
